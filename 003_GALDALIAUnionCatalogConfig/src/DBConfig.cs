@@ -60,12 +60,20 @@ namespace GALDALIA.UnionCatalog.Config
 		{
 			DBModel model = GetDBConfig();
 
+			// AppSettings is read-only at run time, so the values go through the exe configuration.
+			System.Configuration.Configuration config =
+				System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+			System.Configuration.KeyValueConfigurationCollection settings = config.AppSettings.Settings;
 			// Marks the string as plain text, since it is built below with the decrypted password.
-			System.Configuration.ConfigurationManager.AppSettings["ConStringEncrypt"] = false.ToString();
-			// Only the in-memory settings change; nothing is written back to the config file.
-			System.Configuration.ConfigurationManager.AppSettings["ConnectionString"] =
+			settings.Remove("ConStringEncrypt");
+			settings.Add("ConStringEncrypt", false.ToString());
+			// Written back to the config file and reloaded, so AppSettings sees the new string.
+			settings.Remove("ConnectionString");
+			settings.Add("ConnectionString",
 									string.Format("server={0};database={1};uid={2};pwd={3};Pooling=true;Max Pool Size =1024;",
-									model.IP, model.DBName, model.User, model.PassWord);
+									model.IP, model.DBName, model.User, model.PassWord));
+			config.Save();
+			System.Configuration.ConfigurationManager.RefreshSection("appSettings");
 
 			// Must follow the settings update so the helper picks up the new string.
 			GALDALIA.DBUtility.DbHelperSQL.ReSetStrConn();

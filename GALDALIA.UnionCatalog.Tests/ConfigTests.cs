@@ -1,0 +1,118 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using GALDALIA.UnionCatalog.Config;
+using GALDALIA.UnionCatalog.DAL;
+using GALDALIA.UnionCatalog.Marc;
+using GALDALIA.UnionCatalog.Model.Config;
+using Xunit;
+
+// The parts keep their settings in static state and the working directory.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GALDALIA.UnionCatalog.Tests
+{
+    /// <summary>
+    /// Runs each test in a temporary folder holding a copy of the shipped Config files,
+    /// as the working directory and as MarcMapping.CurrPath.
+    /// </summary>
+    public class ConfigTests : IDisposable
+    {
+        readonly string oldDir = Directory.GetCurrentDirectory();
+        readonly string dir = Path.Combine(Path.GetTempPath(), "galdalia_" + Guid.NewGuid().ToString("N"));
+
+        public ConfigTests()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "Config"));
+            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config")))
+                File.Copy(f, Path.Combine(dir, "Config", Path.GetFileName(f)));
+            Directory.SetCurrentDirectory(dir);
+            MarcMapping.CurrPath = dir + Path.DirectorySeparatorChar;
+        }
+
+        public void Dispose()
+        {
+            Directory.SetCurrentDirectory(oldDir);
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void SetDBConfig_SavesEncryptedAndUpdatesConnectionString()
+        {
+            // Mono reads the configuration once per AppDomain and its RefreshSection does nothing,
+            // so DBConfig runs in a new AppDomain, as it does at the program's start.
+            string config = Path.Combine(dir, "app.config");
+            File.Copy(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, config);
+            AppDomain domain = AppDomain.CreateDomain("config", null,
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                domain.DoCallBack(SetDBConfigInDomain);
+                Assert.StartsWith("server=127.0.0.2;database=other_db;uid=reader;pwd=s3cret;", (string)domain.GetData("AppSettings"));
+                Assert.Equal(domain.GetData("AppSettings"), domain.GetData("DbHelperSQL"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+
+            Assert.Contains("server=127.0.0.2;database=other_db;", File.ReadAllText(config));
+            var doc = new XmlDocument();
+            doc.Load(Path.Combine(dir, "Config", "DB.xml"));
+            Assert.NotEqual("s3cret", doc.SelectSingleNode("Root/PassWord").InnerText);
+            DBModel model = DBConfig.GetDBConfig();
+            Assert.Equal(new[] { "127.0.0.2", "other_db", "reader", "s3cret" }, new[] { model.IP, model.DBName, model.User, model.PassWord });
+        }
+
+        static void SetDBConfigInDomain()
+        {
+            DBConfig.SetDBConfig(new DBModel { IP = "127.0.0.2", DBName = "other_db", User = "reader", PassWord = "s3cret" });
+            AppDomain.CurrentDomain.SetData("AppSettings", ConfigurationManager.AppSettings["ConnectionString"]);
+            AppDomain.CurrentDomain.SetData("DbHelperSQL", GALDALIA.DBUtility.DbHelperSQL.connectionString);
+        }
+
+        [Fact]
+        public void ShippedDBConfig_OpensTheDatabase()
+        {
+            DBModel model = DBConfig.GetDBConfig();
+            var dal = new CommonDAL();
+            Assert.True(dal.CreateDB(model.IP, model.User, model.PassWord, model.DBName));
+            try
+            {
+                Assert.True(dal.TestDBConn(model.IP, model.DBName, model.User, model.PassWord));
+            }
+            finally
+            {
+                dal.ExecuteSqlTran(model.IP, model.User, model.PassWord, model.DBName, new System.Collections.Generic.List<string> { "DROP DATABASE " + model.DBName });
+            }
+        }
+
+        [Fact]
+        public void MarcMapping_InitReadsShippedFiles_AndWriteReadsBack()
+        {
+            Assert.True(MarcMapping.Init());
+            Assert.Equal(10, MarcMapping.marcFieldMappingList.Count);
+            Assert.Equal("Title", MarcMapping.marcFieldMappingUsedList[1].DBFieldName);
+
+            MarcMapping.marcFieldMappingUsedList.Reverse();
+            MarcMapping.marcFieldMappingUsedList[0].DBFieldName = "Pub";
+            var written = MarcMapping.marcFieldMappingUsedList.Select(m => m.MappingFieldName + m.FieldName + m.SubFieldName + m.DBFieldName).ToList();
+            Assert.True(MarcMapping.WriteMarcMappingUsed());
+
+            MarcMapping.marcFieldMappingUsedList = new System.Collections.Generic.List<MarcFieldMapping>();
+            Assert.True(MarcMapping.ReadMarcMappingUsed());
+            Assert.Equal(written, MarcMapping.marcFieldMappingUsedList.Select(m => m.MappingFieldName + m.FieldName + m.SubFieldName + m.DBFieldName));
+        }
+
+        [Fact]
+        public void ReadMarcMapping_FalseWhenAnAttributeIsMissing()
+        {
+            File.WriteAllText(Path.Combine(dir, "Config", "MarcMapping.xml"),
+                "<MarcFieldMappingList><MarcFieldMapping MappingFieldName=\"ISBN\" FieldName=\"010\" /></MarcFieldMappingList>");
+
+            Assert.False(MarcMapping.Init());
+        }
+    }
+}
