@@ -12,7 +12,7 @@ namespace GALDALIA.UnionCatalog.Tests
     public class MarcTests
     {
         /// <summary>
-        /// The ISO 2709 records in Data/records.mrc, one string each.
+        /// The ISO 2709 records that the test Zebra server also holds, one string each.
         /// </summary>
         public static List<string> Records()
         {
@@ -28,7 +28,7 @@ namespace GALDALIA.UnionCatalog.Tests
 
             MarcTableModel table = Core.MarcTextListToTable(list, out int success, out int failure);
 
-            Assert.Equal(2, success);
+            Assert.Equal(3, success);
             Assert.Equal(1, failure);
             Assert.Equal(list[1], table.MarcItemList[1].MarcText);
             MarcFieldModel title = table.MarcItemList[1].MarcFieldList.Single(f => f.FieldName == "200" && f.SubFieldName == "a");
@@ -61,7 +61,7 @@ namespace GALDALIA.UnionCatalog.Tests
 
             DataTable dt = Core.MarcTextListToTable(records, out _, out _).MarcToTable(mappings);
 
-            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal(3, dt.Rows.Count);
             Assert.Equal(new[] { "ISBN", "题名", "主题", "marctext" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal("Sample title", dt.Rows[0]["题名"]);
             Assert.Equal(DBNull.Value, dt.Rows[0]["主题"]);
