@@ -18,12 +18,12 @@ namespace GALDALIA.UnionCatalog.Tests
     /// Runs each test in a temporary folder holding a copy of the shipped Config files,
     /// as the working directory and as MarcMapping.CurrPath.
     /// </summary>
-    public class ConfigTests : IDisposable
+    public abstract class TempConfigFolder : IDisposable
     {
         readonly string oldDir = Directory.GetCurrentDirectory();
-        readonly string dir = Path.Combine(Path.GetTempPath(), "galdalia_" + Guid.NewGuid().ToString("N"));
+        protected readonly string dir = Path.Combine(Path.GetTempPath(), "galdalia_" + Guid.NewGuid().ToString("N"));
 
-        public ConfigTests()
+        protected TempConfigFolder()
         {
             Directory.CreateDirectory(Path.Combine(dir, "Config"));
             foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config")))
@@ -32,12 +32,15 @@ namespace GALDALIA.UnionCatalog.Tests
             MarcMapping.CurrPath = dir + Path.DirectorySeparatorChar;
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             Directory.SetCurrentDirectory(oldDir);
             Directory.Delete(dir, true);
         }
+    }
 
+    public class ConfigTests : TempConfigFolder
+    {
         [Fact]
         public void SetDBConfig_SavesEncryptedAndUpdatesConnectionString()
         {

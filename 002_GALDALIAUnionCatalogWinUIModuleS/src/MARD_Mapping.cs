@@ -224,7 +224,7 @@ namespace GALDALIA.UnionCatalog.WinUI.Module.Setting
                     // IsSaved is set only after a successful write, so the caller can tell a save
                     // from a cancel or a failure.
                     IsSaved = true;
-                    _msgDlg.MsgInfo("保持成功");
+                    _msgDlg.MsgInfo("保存成功");
                     this.Close();
                 }
                 else
