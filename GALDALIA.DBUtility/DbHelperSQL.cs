@@ -16,12 +16,14 @@ namespace GALDALIA.DBUtility
 		public static string connectionString;
 
 		/// <summary>
-		/// 从应用程序配置重新读取连接字符串，ConStringEncrypt为true时先解密
+		/// 从应用程序配置文件重新读取连接字符串，ConStringEncrypt为true时先解密
 		/// </summary>
 		public static void ReSetStrConn()
 		{
-			string conn = ConfigurationManager.AppSettings["ConnectionString"];
-			if (string.Equals(ConfigurationManager.AppSettings["ConStringEncrypt"], "true", StringComparison.OrdinalIgnoreCase))
+			// Read from the file: Mono's AppSettings keeps the values of its first read.
+			KeyValueConfigurationCollection settings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
+			string conn = settings["ConnectionString"]?.Value;
+			if (string.Equals(settings["ConStringEncrypt"]?.Value, "true", StringComparison.OrdinalIgnoreCase))
 			{
 				conn = GALDALIA.Tool.DEncrypt.DESEncrypt.Decrypt(conn);
 			}

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -42,38 +41,27 @@ namespace GALDALIA.UnionCatalog.Tests
     public class ConfigTests : TempConfigFolder
     {
         [Fact]
-        public void SetDBConfig_SavesEncryptedAndUpdatesConnectionString()
+        public void SetDBConfig_AfterStart_SavesEncryptedAndUpdatesConnectionString()
         {
-            // Mono reads the configuration once per AppDomain and its RefreshSection does nothing,
-            // so DBConfig runs in a new AppDomain, as it does at the program's start.
-            string config = Path.Combine(dir, "app.config");
-            File.Copy(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, config);
-            AppDomain domain = AppDomain.CreateDomain("config", null,
-                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            // OpenExeConfiguration writes the test host's own configuration file: restored at the end.
+            string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            string saved = File.ReadAllText(config);
             try
             {
-                domain.DoCallBack(SetDBConfigInDomain);
-                Assert.StartsWith("server=127.0.0.2;database=other_db;uid=reader;pwd=s3cret;", (string)domain.GetData("AppSettings"));
-                Assert.Equal(domain.GetData("AppSettings"), domain.GetData("DbHelperSQL"));
+                DBConfig.DBConfigToAppConfig();
+                DBConfig.SetDBConfig(new DBModel { IP = "127.0.0.2", DBName = "other_db", User = "reader", PassWord = "s3cret" });
+                Assert.StartsWith("server=127.0.0.2;database=other_db;uid=reader;pwd=s3cret;", GALDALIA.DBUtility.DbHelperSQL.connectionString);
             }
             finally
             {
-                AppDomain.Unload(domain);
+                File.WriteAllText(config, saved);
             }
 
-            Assert.Contains("server=127.0.0.2;database=other_db;", File.ReadAllText(config));
             var doc = new XmlDocument();
             doc.Load(Path.Combine(dir, "Config", "DB.xml"));
             Assert.NotEqual("s3cret", doc.SelectSingleNode("Root/PassWord").InnerText);
             DBModel model = DBConfig.GetDBConfig();
             Assert.Equal(new[] { "127.0.0.2", "other_db", "reader", "s3cret" }, new[] { model.IP, model.DBName, model.User, model.PassWord });
-        }
-
-        static void SetDBConfigInDomain()
-        {
-            DBConfig.SetDBConfig(new DBModel { IP = "127.0.0.2", DBName = "other_db", User = "reader", PassWord = "s3cret" });
-            AppDomain.CurrentDomain.SetData("AppSettings", ConfigurationManager.AppSettings["ConnectionString"]);
-            AppDomain.CurrentDomain.SetData("DbHelperSQL", GALDALIA.DBUtility.DbHelperSQL.connectionString);
         }
 
         [Fact]

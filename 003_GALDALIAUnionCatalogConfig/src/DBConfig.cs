@@ -67,7 +67,7 @@ namespace GALDALIA.UnionCatalog.Config
 			// Marks the string as plain text, since it is built below with the decrypted password.
 			settings.Remove("ConStringEncrypt");
 			settings.Add("ConStringEncrypt", false.ToString());
-			// Written back to the config file and reloaded, so AppSettings sees the new string.
+			// Written back to the config file, which DbHelperSQL.ReSetStrConn reads.
 			settings.Remove("ConnectionString");
 			settings.Add("ConnectionString",
 									string.Format("server={0};database={1};uid={2};pwd={3};Pooling=true;Max Pool Size =1024;",
