@@ -17,9 +17,8 @@ fi
 started=""
 zebra=""
 cleanup() {
-    if [ -n "$zebra" ]; then kill "$zebra" 2>/dev/null || true; fi
+    if [ -n "$zebra" ]; then kill "$zebra" 2>/dev/null || true; wait "$zebra" 2>/dev/null || true; fi
     if [ -n "$started" ]; then service mariadb stop >/dev/null || true; fi
-    rm -rf "$zdir"
 }
 trap cleanup EXIT
 if ! mariadb-admin ping >/dev/null 2>&1; then
@@ -30,17 +29,9 @@ for h in localhost 127.0.0.1; do
     mariadb -e "CREATE USER IF NOT EXISTS 'galdalia'@'$h' IDENTIFIED BY 'galdalia'; GRANT ALL ON *.* TO 'galdalia'@'$h';"
 done
 
-# Zebra, the Z39.50 server of stubs/zebra, on 127.0.0.1 and a free port, its register in a temporary folder.
-export ZEBRA_CFG="$PWD/stubs/zebra"
-zdir=$(mktemp -d)
+# Zebra (scripts/zebra.sh) on 127.0.0.1 and a free port.
 port=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
-(
-    cd "$zdir" && mkdir reg shadow
-    for c in init "update $ZEBRA_CFG/records" commit; do
-        zebraidx -c "$ZEBRA_CFG/zebra.cfg" -l zebraidx.log $c
-    done
-)
-(cd "$zdir" && exec zebrasrv -c "$ZEBRA_CFG/zebra.cfg" -l zebrasrv.log "tcp:127.0.0.1:$port") &
+bash scripts/zebra.sh "$port" &
 zebra=$!
 for i in $(seq 50); do (echo >"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
 
