@@ -89,9 +89,12 @@ namespace GALDALIA.UnionCatalog.Tests
         [Fact]
         public void Move_SwapsNeighbours_FixedRowStays_SaveWritesGridOrder()
         {
+            ClickCell(used, 0, 2);
             used.Rows[2].Selected = true;
             ClickCell(used, 4, 2);
             Assert.Equal(new[] { "ISBN", "题名", "出版者", "责任者" }, Names(used, "MappingFieldName"));
+            // The checked state moves with its row.
+            Assert.Equal(new[] { "0", "1" }, new[] { used.Rows[2].Cells[0].Tag, used.Rows[3].Cells[0].Tag });
             ClickCell(used, 5, 3);
             Assert.Equal(new[] { "ISBN", "题名", "责任者", "出版者" }, Names(used, "MappingFieldName"));
             used.Rows[0].Selected = true;

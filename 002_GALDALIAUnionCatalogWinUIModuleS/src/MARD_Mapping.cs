@@ -81,6 +81,10 @@ namespace GALDALIA.UnionCatalog.WinUI.Module.Setting
                         var temp = gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Value;
                         gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Value = gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Value;
                         gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Value = temp;
+                        // The checked state lives in Tag, so it is swapped with the image.
+                        var tempTag = gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Tag;
+                        gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Tag = gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Tag;
+                        gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Tag = tempTag;
                     }
                     gvMarcMappingUsed.RefreshEdit();
                     // Selection follows the moved row, so repeated clicks keep moving the same
@@ -115,6 +119,10 @@ namespace GALDALIA.UnionCatalog.WinUI.Module.Setting
                         var temp = gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Value;
                         gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Value = gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Value;
                         gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Value = temp;
+                        // The checked state lives in Tag, so it is swapped with the image.
+                        var tempTag = gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Tag;
+                        gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Tag = gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Tag;
+                        gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Tag = tempTag;
                     }
 
                     gvMarcMappingUsed.RefreshEdit();
@@ -213,10 +221,10 @@ namespace GALDALIA.UnionCatalog.WinUI.Module.Setting
                 selMarcFieldMapping.Add(marcField);
             }
 
+            // The shared list is replaced before it is written out, and put back if the write fails.
+            var oldMarcFieldMapping = MarcMapping.marcFieldMappingUsedList;
             try
             {
-                // The shared list is replaced before it is written out. If the write fails, the
-                // in-memory list already holds the new mapping.
                 MarcMapping.marcFieldMappingUsedList= selMarcFieldMapping;
                 var bl= MarcMapping.WriteMarcMappingUsed();
                 if (bl)
@@ -229,6 +237,7 @@ namespace GALDALIA.UnionCatalog.WinUI.Module.Setting
                 }
                 else
                 {
+                    MarcMapping.marcFieldMappingUsedList = oldMarcFieldMapping;
                     _msgDlg.MsgError("保存失败，请重试");
                 }                  
             }
