@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Text;
 using GALDALIA.UnionCatalog.Marc;
@@ -27,6 +28,10 @@ namespace GALDALIA.UnionCatalog.Tests
             Assert.Equal("7020002207", item.MarcFieldList.First(f => f.FieldName == "010" && f.SubFieldName == "a").SubFieldValue);
             Assert.Equal("红楼梦", item.MarcFieldList.First(f => f.FieldName == "200" && f.SubFieldName == "a").SubFieldValue);
             Assert.Empty(bll.QueryByISBN(Host, Port, "Default", "", "", "0000000000"));
+            // Each query closes its connection, and the raw result type gives the same text.
+            Assert.DoesNotContain(IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections(),
+                c => c.RemoteEndPoint.Port == Port && c.State == TcpState.Established);
+            Assert.Equal(result, new Z3950BLL(1) { Encode = Encoding.UTF8 }.QueryByISBN(Host, Port, "Default", "", "", "7020002207"));
         }
 
         [Fact]

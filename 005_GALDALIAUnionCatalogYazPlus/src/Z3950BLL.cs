@@ -351,10 +351,9 @@ namespace GALDALIA.UnionCatalog.YazPlus
             // holds every hit, so a size of 25 still yields 10 strings here.
             for (int resultIndex = 0; resultIndex < resultNum && resultIndex < 10; resultIndex++)
             {
-                // ResultText is filled only when _ResultType is 0. An instance built with a
-                // non-zero result type leaves it null, so this line throws once any record is
-                // found.
-                result.Add(this.ResultText[resultIndex]);
+                // ResultText is filled only when _ResultType is 0. Otherwise the raw record in
+                // ResultObject is decoded with Encode.
+                result.Add(this._ResultType == 0 ? this.ResultText[resultIndex] : this._Encode.GetString((byte[])this.ResultObject[resultIndex]));
             }
 
             return result;
@@ -488,8 +487,8 @@ namespace GALDALIA.UnionCatalog.YazPlus
         {
             try
             {
-                // A new connection is opened for every query and is not reused across calls.
-                IConnection connection = IConnectionFactory.Create(this._ServerIpAddress, this._Port);
+                // A new connection is opened for every query and closed when the query ends.
+                using IConnection connection = IConnectionFactory.Create(this._ServerIpAddress, this._Port);
                 connection.DatabaseName = this._DatabaseName;
                 connection.Username = this._UserName;
                 connection.Password = this._Password;
@@ -499,7 +498,7 @@ namespace GALDALIA.UnionCatalog.YazPlus
 
                 IPrefixQuery query = new Zoom.Net.YazSharp.PrefixQuery(queryText);
 
-                IResultSet results = connection.Search(query);
+                using IResultSet results = connection.Search(query);
 
                 // Size is the server's total hit count. Every record up to that count is fetched
                 // here, so a large result set means that many record retrievals.

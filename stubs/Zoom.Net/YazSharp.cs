@@ -15,6 +15,7 @@ namespace Zoom.Net.YazSharp
         [DllImport(Lib)] public static extern void ZOOM_connection_connect(IntPtr c, string host, int port);
         [DllImport(Lib)] public static extern IntPtr ZOOM_connection_search_pqf(IntPtr c, string query);
         [DllImport(Lib)] public static extern int ZOOM_connection_error(IntPtr c, out IntPtr message, out IntPtr addinfo);
+        [DllImport(Lib)] public static extern void ZOOM_resultset_destroy(IntPtr r);
         [DllImport(Lib)] public static extern UIntPtr ZOOM_resultset_size(IntPtr r);
         [DllImport(Lib)] public static extern IntPtr ZOOM_resultset_record(IntPtr r, UIntPtr pos);
         [DllImport(Lib)] public static extern IntPtr ZOOM_record_get(IntPtr rec, string type, out int length);
@@ -56,6 +57,16 @@ namespace Zoom.Net.YazSharp
         ~Connection()
         {
             if (handle != IntPtr.Zero) Yaz.ZOOM_connection_destroy(handle);
+        }
+
+        /// <summary>
+        /// Closes the connection to the server.
+        /// </summary>
+        public void Dispose()
+        {
+            if (handle != IntPtr.Zero) Yaz.ZOOM_connection_destroy(handle);
+            handle = IntPtr.Zero;
+            GC.SuppressFinalize(this);
         }
 
         public string DatabaseName { get; set; }
@@ -111,6 +122,11 @@ namespace Zoom.Net.YazSharp
         }
 
         public uint Size => (uint)Yaz.ZOOM_resultset_size(handle);
+
+        public void Dispose()
+        {
+            Yaz.ZOOM_resultset_destroy(handle);
+        }
 
         public IRecord this[uint index]
         {

@@ -31,13 +31,13 @@ namespace Zoom.Net
         byte[] Content { get; }
     }
 
-    public interface IResultSet
+    public interface IResultSet : IDisposable
     {
         uint Size { get; }
         IRecord this[uint index] { get; }
     }
 
-    public interface IConnection
+    public interface IConnection : IDisposable
     {
         string DatabaseName { get; set; }
         string Username { get; set; }
