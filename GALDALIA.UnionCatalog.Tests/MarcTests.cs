@@ -49,6 +49,18 @@ namespace GALDALIA.UnionCatalog.Tests
         }
 
         [Fact]
+        public void MarcTextToItem_KeepsRepeatedSubfieldsAndAtSignsInData()
+        {
+            string rec = "00144nam0 2200073   450 001000800000200002000008300003000028606001200058\u001ecat0004\u001e1 \u001faTitle\u001feone\u001fetwo\u001e  \u001faContact press@example.com\u001e0 \u001faSubject\u001e\u001d";
+
+            var fields = Core.MarcTextToItem(rec).MarcFieldList;
+
+            Assert.Equal(new[] { "one", "two" }, fields.Where(f => f.FieldName == "200" && f.SubFieldName == "e").Select(f => f.SubFieldValue));
+            Assert.Equal("Contact press@example.com", fields.Single(f => f.FieldName == "300" && f.SubFieldName == "a").SubFieldValue);
+            Assert.Equal("Subject", fields.Single(f => f.FieldName == "606" && f.SubFieldName == "a").SubFieldValue);
+        }
+
+        [Fact]
         public void MarcToTable_FillsMappedColumns()
         {
             var mappings = new List<MarcFieldMapping>

@@ -91,34 +91,34 @@ namespace GALDALIA.UnionCatalog.Marc
       //提取字段
       try
       {
-        //分隔符@ $ %
+        //分隔符：字段(30) 子字段(31) 记录(29→%)
         char secSep;
         char rowSep;
 
         //-------------------------------------------------
-        //分隔符@ $ %
+        //分隔符：字段(30) 子字段(31) 记录(29→%)
         secSep = (char)30;
         rowSep = (char)31;
 
-        // Field and subfield separators 30 and 31 become '@' and '$' so fields split on '@'; any
-        // literal '@' or '$' in the data is split too.
-        sRawData = sRawData.Replace(secSep, '@').Replace(rowSep, '$').Replace((char)29, '%');
+        // Fields are split on separator 30 itself, so a literal '@' or '$' in the data stays in
+        // its value.
+        sRawData = sRawData.Replace((char)29, '%');
         //-------------------------------------------------
 
-        string[] nItems = sRawData.Split('@');
+        string[] nItems = sRawData.Split(secSep);
         view.MarcText = sMarc;
 
         for (int index = 0; index < iDirLen; index++)
         {
           string meta = "";
 
-          // Directory entry i is assumed to describe the i-th '@' piece; only its 3-character tag
+          // Directory entry i is assumed to describe the i-th field piece; only its 3-character tag
           // is used, and the entry's length and offset are ignored.
           meta = sDir.Substring(index * 12, 3);
 
 
           //字段名称
-          if (nItems[index].IndexOf("$") >= 0)
+          if (nItems[index].IndexOf(rowSep) >= 0)
           {
             List<MarcFieldModel> marcFieldList = MarcFieldInfo(meta, nItems[index]);
 
@@ -134,7 +134,7 @@ namespace GALDALIA.UnionCatalog.Marc
       }
       catch
       {
-        // A directory that lists more entries than there are '@' pieces makes the index run out of
+        // A directory that lists more entries than there are field pieces makes the index run out of
         // range, and the whole record is rejected.
         return null;
       }
@@ -152,9 +152,10 @@ namespace GALDALIA.UnionCatalog.Marc
       List<MarcFieldModel> marcInfoList = new List<MarcFieldModel>();
 
       string FirstTwoStr = "";
+      char rowSep = (char)31;
 
-      // Text before the first '$' holds the indicators, e.g. "10$aTitle" gives "10".
-      int firstdian = filedData.IndexOf("$");
+      // Text before the first subfield separator holds the indicators, e.g. "10$aTitle" gives "10".
+      int firstdian = filedData.IndexOf(rowSep);
 
       if (firstdian == 0)
         FirstTwoStr = ""; //没有标识
@@ -162,7 +163,7 @@ namespace GALDALIA.UnionCatalog.Marc
       else
         FirstTwoStr = filedData.Substring(0, firstdian);
 
-      string[] array = filedData.Split('$');
+      string[] array = filedData.Split(rowSep);
 
       for (int i = 0; i < array.Length; i++)
       {
@@ -174,10 +175,10 @@ namespace GALDALIA.UnionCatalog.Marc
 
         string subFieldName = array[i][0].ToString();
 
-        // The value is looked up again by code, so a repeated subfield code always yields its
-        // first value.
+        // The value is read from this occurrence, so a repeated subfield code keeps each value;
+        // the text before the first separator (the indicators) yields none.
         string subFieldValue = MarcSubFieldInfo(
-          string.Format("${0}", subFieldName), filedData);
+          string.Format("{0}{1}", rowSep, subFieldName), i == 0 ? array[i] : rowSep + array[i]);
 
         MarcFieldModel view = new MarcFieldModel();
         view.FirstTwoStr = FirstTwoStr;
@@ -202,13 +203,13 @@ namespace GALDALIA.UnionCatalog.Marc
       if (xx.Contains(sep))
       {
 
-        // Skip the two characters of '$' and the code; when no later '$' follows, the value runs
-        // to the end of the field.
+        // Skip the two characters of the separator and the code; when no later separator follows,
+        // the value runs to the end of the field.
         int startIndex = xx.IndexOf(sep) + 2;     //包含了标识符的长度
 
-        int length = xx.IndexOf('$', startIndex) - startIndex;
+        int length = xx.IndexOf(sep[0], startIndex) - startIndex;
 
-        if (length < 1)
+        if (length < 0)
           length = xx.Length - startIndex;
 
         result = xx.Substring(startIndex, length);
