@@ -3,8 +3,8 @@
 # (DBConfig reads Config/DB.xml from the working directory); under Xvfb where there is no display.
 set -e
 cd "$(dirname "$0")/.."
-dotnet build 002_GALDALIAUnionCatalogWinUIModuleS/GALDALIA.UnionCatalog.WinUI.csproj
-cd 002_GALDALIAUnionCatalogWinUIModuleS/bin/Debug/net48
+dotnet build GALDALIA.UnionCatalog.WinUI/GALDALIA.UnionCatalog.WinUI.csproj
+cd GALDALIA.UnionCatalog.WinUI/bin/Debug/net48
 run=""
 if [ -z "$DISPLAY" ]; then run="xvfb-run -a"; fi
 MONO_IOMAP=all $run mono GALDALIA.UnionCatalog.WinUI.exe
