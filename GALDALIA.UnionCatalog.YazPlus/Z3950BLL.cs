@@ -5,7 +5,6 @@ using System.Text;
 
 using Zoom.Net;
 using Zoom.Net.YazSharp;
-using GALDALIA.UnionCatalog.YazPlus;
 
 namespace GALDALIA.UnionCatalog.YazPlus
 {
@@ -97,17 +96,17 @@ namespace GALDALIA.UnionCatalog.YazPlus
         TitleUniform_6,
         ISBN_7, 
         ISSN_8, 
-        LCNardNumber_9,
-        BNBNardNumber_10,
+        LCCardNumber_9,
+        BNBCardNumber_10,
         BGFNumber_11, 
         LocalNumber_12, 
         DeweyClassification_13,
         UDCClassification_14, 
         BlissClassification_15,
-        LCNallNumber_16, 
-        NLMNallNumber_17, 
-        NALNallNumber_18, 
-        MOSNallNumber_19, 
+        LCCallNumber_16, 
+        NLMCallNumber_17, 
+        NALCallNumber_18, 
+        MOSCallNumber_19, 
         LocalClassification_20,
         SubjectHeading_21, 
         SubjectRameau_22, 
@@ -122,11 +121,11 @@ namespace GALDALIA.UnionCatalog.YazPlus
         DateOfPublication_31, 
         DateOfAcquisition_32, 
         TitleKey_33,
-        TitleNollective_34, 
+        TitleCollective_34, 
         TitleParallel_35, 
-        TitleNover_36,
+        TitleCover_36,
         TitleAddedTitlePage_37, 
-        TitleNaption_38, 
+        TitleCaption_38, 
         TitleRunning_39,
         TitleSpine_40, 
         TitleOtherVariant_41, 
@@ -141,7 +140,7 @@ namespace GALDALIA.UnionCatalog.YazPlus
         NumberGovtPub_50,
         NumberMusicPublisher_51, 
         NumberDB_52, 
-        NumberLocalNall_53,
+        NumberLocalCall_53,
         CodeLanguage_54,
         CodeGeographic_55, 
         CodeInstitution_56,
@@ -158,10 +157,10 @@ namespace GALDALIA.UnionCatalog.YazPlus
         Name_1002,
         Author_1003,
         AuthorNamePersonal_1004,
-        AuthorNameNorporate_1005,
-        AuthorNameNonference_1006,
+        AuthorNameCorporate_1005,
+        AuthorNameConference_1006,
         IdentifierStandard_1007,
-        SubjectLCNhildrens_1008,
+        SubjectLCChildrens_1008,
         SubjectNamePersonal_1009, 
         BodyOfText_1010, 
         DateTimeAddedToDB_1011, 
@@ -170,12 +169,12 @@ namespace GALDALIA.UnionCatalog.YazPlus
         ConceptText_1014,
         ConceptReference_1015,
         Any_1016,
-        ServerNhoice_1017, 
+        ServerChoice_1017, 
         Publisher_1018, 
         RecordSource_1019,
         Editor_1020,
         BibLevel_1021, 
-        GeographicNlass_1022,
+        GeographicClass_1022,
         IndexedBy_1023,
         MapScale_1024, 
         MusicKey_1025, 
@@ -315,7 +314,7 @@ namespace GALDALIA.UnionCatalog.YazPlus
         protected string _Password = "";
         protected UseAttribute _QueryType = UseAttribute.ISBN_7;
         protected RelationAttributes _Relation = RelationAttributes.None;
-        protected Zoom.Net.RecordSyntax _ResultSyntax = (Zoom.Net.RecordSyntax)3;
+        protected Zoom.Net.RecordSyntax _ResultSyntax = Zoom.Net.RecordSyntax.UsMarc;
         protected Encoding _Encode = Encoding.Default;
 
         public Z3950BLL()
@@ -488,12 +487,12 @@ namespace GALDALIA.UnionCatalog.YazPlus
             try
             {
                 // A new connection is opened for every query and closed when the query ends.
-                using IConnection connection = IConnectionFactory.Create(this._ServerIpAddress, this._Port);
+                using IConnection connection = ConnectionFactory.Create(this._ServerIpAddress, this._Port);
                 connection.DatabaseName = this._DatabaseName;
                 connection.Username = this._UserName;
                 connection.Password = this._Password;
                 // Syntax decides the record format the server returns. The default set in the
-                // field initialiser is the library enum value 3.
+                // field initialiser is UsMarc.
                 connection.Syntax = this._ResultSyntax;
 
                 IPrefixQuery query = new Zoom.Net.YazSharp.PrefixQuery(queryText);
@@ -519,14 +518,14 @@ namespace GALDALIA.UnionCatalog.YazPlus
                     }
                 }
                 else
-                    {
-                        this._ResultObject = new object[this._ResultNum];
+                {
+                    this._ResultObject = new object[this._ResultNum];
 
-                        for (uint index = 0; index < this._ResultNum; index++)
-                        {
-                            this._ResultObject[index] = results[index].Content;
-                        }
+                    for (uint index = 0; index < this._ResultNum; index++)
+                    {
+                        this._ResultObject[index] = results[index].Content;
                     }
+                }
             }
             catch (ArgumentNullException e)
             {

@@ -24,7 +24,7 @@ namespace Zoom.Net.YazSharp
     /// <summary>
     /// Makes connections; each connects when it searches.
     /// </summary>
-    public static class IConnectionFactory
+    public static class ConnectionFactory
     {
         public static IConnection Create(string host, int port)
         {
