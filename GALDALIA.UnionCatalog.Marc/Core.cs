@@ -92,39 +92,37 @@ namespace GALDALIA.UnionCatalog.Marc
       try
       {
         //分隔符：字段(30) 子字段(31) 记录(29→%)
-        char secSep;
-        char rowSep;
+        char fieldSep;
+        char subFieldSep;
 
         //-------------------------------------------------
         //分隔符：字段(30) 子字段(31) 记录(29→%)
-        secSep = (char)30;
-        rowSep = (char)31;
+        fieldSep = (char)30;
+        subFieldSep = (char)31;
 
         // Fields are split on separator 30 itself, so a literal '@' or '$' in the data stays in
         // its value.
         sRawData = sRawData.Replace((char)29, '%');
         //-------------------------------------------------
 
-        string[] nItems = sRawData.Split(secSep);
+        string[] nItems = sRawData.Split(fieldSep);
         view.MarcText = sMarc;
 
         for (int index = 0; index < iDirLen; index++)
         {
-          string meta = "";
-
           // Directory entry i is assumed to describe the i-th field piece; only its 3-character tag
           // is used, and the entry's length and offset are ignored.
-          meta = sDir.Substring(index * 12, 3);
+          string meta = sDir.Substring(index * 12, 3);
 
 
           //字段名称
-          if (nItems[index].IndexOf(rowSep) >= 0)
+          if (nItems[index].IndexOf(subFieldSep) >= 0)
           {
             List<MarcFieldModel> marcFieldList = MarcFieldInfo(meta, nItems[index]);
 
             if (marcFieldList.Count > 0)
             {
-              view.MarcFieldList.AddRange(marcFieldList.ToArray());
+              view.MarcFieldList.AddRange(marcFieldList);
             }
           }
 
@@ -144,26 +142,26 @@ namespace GALDALIA.UnionCatalog.Marc
     /// <summary>
     /// 字段信息
     /// </summary>
-    /// <param name="filedName">三位字段名</param>
-    /// <param name="filedData">字段数据字符串</param>
+    /// <param name="fieldName">三位字段名</param>
+    /// <param name="fieldData">字段数据字符串</param>
     /// <returns>子字段列表</returns>
-    static List<MarcFieldModel> MarcFieldInfo(string filedName, string filedData)
+    static List<MarcFieldModel> MarcFieldInfo(string fieldName, string fieldData)
     {
       List<MarcFieldModel> marcInfoList = new List<MarcFieldModel>();
 
       string FirstTwoStr = "";
-      char rowSep = (char)31;
+      char subFieldSep = (char)31;
 
       // Text before the first subfield separator holds the indicators, e.g. "10$aTitle" gives "10".
-      int firstdian = filedData.IndexOf(rowSep);
+      int firstdian = fieldData.IndexOf(subFieldSep);
 
       if (firstdian == 0)
         FirstTwoStr = ""; //没有标识
 
       else
-        FirstTwoStr = filedData.Substring(0, firstdian);
+        FirstTwoStr = fieldData.Substring(0, firstdian);
 
-      string[] array = filedData.Split(rowSep);
+      string[] array = fieldData.Split(subFieldSep);
 
       for (int i = 0; i < array.Length; i++)
       {
@@ -178,11 +176,11 @@ namespace GALDALIA.UnionCatalog.Marc
         // The value is read from this occurrence, so a repeated subfield code keeps each value;
         // the text before the first separator (the indicators) yields none.
         string subFieldValue = MarcSubFieldInfo(
-          string.Format("{0}{1}", rowSep, subFieldName), i == 0 ? array[i] : rowSep + array[i]);
+          string.Format("{0}{1}", subFieldSep, subFieldName), i == 0 ? array[i] : subFieldSep + array[i]);
 
         MarcFieldModel view = new MarcFieldModel();
         view.FirstTwoStr = FirstTwoStr;
-        view.FieldName = filedName;
+        view.FieldName = fieldName;
         view.SubFieldName = subFieldName; //子字段名称
         view.SubFieldValue = subFieldValue; //子字段值
 
@@ -195,24 +193,24 @@ namespace GALDALIA.UnionCatalog.Marc
     /// 子字段
     /// </summary>
     /// <param name="sep">子字段标识（含子字段分隔符）</param>
-    /// <param name="xx">字段数据字符串</param>
+    /// <param name="fieldData">字段数据字符串</param>
     /// <returns>子字段值</returns>
-    private static string MarcSubFieldInfo(string sep, string xx)
+    private static string MarcSubFieldInfo(string sep, string fieldData)
     {
       string result = "";
-      if (xx.Contains(sep))
+      if (fieldData.Contains(sep))
       {
 
         // Skip the two characters of the separator and the code; when no later separator follows,
         // the value runs to the end of the field.
-        int startIndex = xx.IndexOf(sep) + 2;     //包含了标识符的长度
+        int startIndex = fieldData.IndexOf(sep) + 2;     //包含了标识符的长度
 
-        int length = xx.IndexOf(sep[0], startIndex) - startIndex;
+        int length = fieldData.IndexOf(sep[0], startIndex) - startIndex;
 
         if (length < 0)
-          length = xx.Length - startIndex;
+          length = fieldData.Length - startIndex;
 
-        result = xx.Substring(startIndex, length);
+        result = fieldData.Substring(startIndex, length);
 
       }
 
