@@ -173,8 +173,8 @@ namespace GALDALIA.UnionCatalog.WinUI.Module.Setting
             this.RowNum,
             this.MappingFieldName,
             this.DBFieldName,
-            this.MoveUp,
             this.MoveDown,
+            this.MoveUp,
             this.FieldName,
             this.SubFieldName});
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;

@@ -68,9 +68,9 @@ namespace GALDALIA.UnionCatalog.WinUI.Module.Setting
                     gvMarcMappingUsed.EndEdit();
                     // MultiSelect is false on this grid, so SelectedRows holds at most one row.
                     var rowSelectedIndex = gvMarcMappingUsed.SelectedRows[0].Index;
-                    var rowChoodsedIndex = rowSelectedIndex - 1;
-                    var startColumnIndex = gvMarcMappingUsed.Columns.Count - 1;
-                    for (int jj = 0; jj <= startColumnIndex; jj++)
+                    var rowNeighbourIndex = rowSelectedIndex - 1;
+                    var lastColumnIndex = gvMarcMappingUsed.Columns.Count - 1;
+                    for (int jj = 0; jj <= lastColumnIndex; jj++)
                     {
                         // Every cell of the two rows is swapped except RowNum. The numbers stay
                         // tied to position, so the grid needs no renumbering after a move.
@@ -79,12 +79,12 @@ namespace GALDALIA.UnionCatalog.WinUI.Module.Setting
                             continue;
                         }
                         var temp = gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Value;
-                        gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Value = gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Value;
-                        gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Value = temp;
+                        gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Value = gvMarcMappingUsed.Rows[rowNeighbourIndex].Cells[jj].Value;
+                        gvMarcMappingUsed.Rows[rowNeighbourIndex].Cells[jj].Value = temp;
                         // The checked state lives in Tag, so it is swapped with the image.
                         var tempTag = gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Tag;
-                        gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Tag = gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Tag;
-                        gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Tag = tempTag;
+                        gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Tag = gvMarcMappingUsed.Rows[rowNeighbourIndex].Cells[jj].Tag;
+                        gvMarcMappingUsed.Rows[rowNeighbourIndex].Cells[jj].Tag = tempTag;
                     }
                     gvMarcMappingUsed.RefreshEdit();
                     // Selection follows the moved row, so repeated clicks keep moving the same
@@ -108,21 +108,21 @@ namespace GALDALIA.UnionCatalog.WinUI.Module.Setting
                 {
                     gvMarcMappingUsed.EndEdit();
                     var rowSelectedIndex = gvMarcMappingUsed.SelectedRows[0].Index;
-                    var rowChoodsedIndex = rowSelectedIndex + 1;
-                    var startColumnIndex = gvMarcMappingUsed.Columns.Count - 1;
-                    for (int jj = 0; jj <= startColumnIndex; jj++)
+                    var rowNeighbourIndex = rowSelectedIndex + 1;
+                    var lastColumnIndex = gvMarcMappingUsed.Columns.Count - 1;
+                    for (int jj = 0; jj <= lastColumnIndex; jj++)
                     {
                         if (jj == 1)//序号列要单独
                         {
                             continue;
                         }
                         var temp = gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Value;
-                        gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Value = gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Value;
-                        gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Value = temp;
+                        gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Value = gvMarcMappingUsed.Rows[rowNeighbourIndex].Cells[jj].Value;
+                        gvMarcMappingUsed.Rows[rowNeighbourIndex].Cells[jj].Value = temp;
                         // The checked state lives in Tag, so it is swapped with the image.
                         var tempTag = gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Tag;
-                        gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Tag = gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Tag;
-                        gvMarcMappingUsed.Rows[rowChoodsedIndex].Cells[jj].Tag = tempTag;
+                        gvMarcMappingUsed.Rows[rowSelectedIndex].Cells[jj].Tag = gvMarcMappingUsed.Rows[rowNeighbourIndex].Cells[jj].Tag;
+                        gvMarcMappingUsed.Rows[rowNeighbourIndex].Cells[jj].Tag = tempTag;
                     }
 
                     gvMarcMappingUsed.RefreshEdit();
@@ -226,8 +226,7 @@ namespace GALDALIA.UnionCatalog.WinUI.Module.Setting
             try
             {
                 MarcMapping.marcFieldMappingUsedList= selMarcFieldMapping;
-                var bl= MarcMapping.WriteMarcMappingUsed();
-                if (bl)
+                if (MarcMapping.WriteMarcMappingUsed())
                 {
                     // IsSaved is set only after a successful write, so the caller can tell a save
                     // from a cancel or a failure.
@@ -286,8 +285,8 @@ namespace GALDALIA.UnionCatalog.WinUI.Module.Setting
                     rowData.Cells["DBFieldName"].Value = rowDataModel.DBFieldName;
                     rowData.Cells["FieldName"].Value = rowDataModel.FieldName;
                     rowData.Cells["SubFieldName"].Value = rowDataModel.SubFieldName;
-                    rowData.Cells["MoveUp"].Value = Resources.下移;
-                    rowData.Cells["MoveDown"].Value = Resources.上移;
+                    rowData.Cells["MoveDown"].Value = Resources.下移;
+                    rowData.Cells["MoveUp"].Value = Resources.上移;
 
                     // The grid scrolls to the newly added row, so after a multi-row add the last
                     // added row is in view.
@@ -428,8 +427,8 @@ namespace GALDALIA.UnionCatalog.WinUI.Module.Setting
                 }
                 else
                 {
-                    rowData.Cells["MoveUp"].Value = Resources.下移;
-                    rowData.Cells["MoveDown"].Value = Resources.上移;
+                    rowData.Cells["MoveDown"].Value = Resources.下移;
+                    rowData.Cells["MoveUp"].Value = Resources.上移;
                 }
                 ii++;
             }
